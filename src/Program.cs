@@ -42,7 +42,7 @@ namespace Torritix.SupportAssist.Client.ShowUIHelper
             // The dialog is owned by a hidden, minimized TopMost form so it opens above other
             // windows, since this helper has no window of its own. Only OK writes output; Cancel
             // writes nothing.
-            if (System.Windows.Forms.DialogResult.OK == openFileDialog.ShowDialog(new Form { TopMost = true, TopLevel = true, WindowState = FormWindowState.Minimized }))
+            if (DialogResult.OK == openFileDialog.ShowDialog(new Form { TopMost = true, TopLevel = true, WindowState = FormWindowState.Minimized }))
             {
                 // Write, not WriteLine, so the caller reads the bare path with no trailing
                 // newline.
